@@ -119,6 +119,7 @@ namespace codigosAIH
         {
             List<Cid> novaLista = listaCid.Where(x => x.descricao.Contains(txtBusca.Text)).ToList();
             gridCid.DataSource = novaLista;
+            gridCid_SelectionChanged(sender, e);
         }
 
         private void gridCid_SelectionChanged(object sender, EventArgs e)
