@@ -43,7 +43,7 @@ namespace codigosAIH
             this.txtBusca.Name = "txtBusca";
             this.txtBusca.Size = new System.Drawing.Size(449, 29);
             this.txtBusca.TabIndex = 3;
-            this.txtBusca.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.txtBusca.TextChanged += new System.EventHandler(this.txtBusca_TextChanged);
             // 
             // label1
             // 
@@ -80,7 +80,7 @@ namespace codigosAIH
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Busca Cid + Procedimento AIH";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.fmPrincipal_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridCid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridRelacionamento)).EndInit();
             this.ResumeLayout(false);

@@ -42,7 +42,7 @@ namespace codigosAIH
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void fmPrincipal_Load(object sender, EventArgs e)
         {
             // Lendo o txt tb_cid
             string linhaCid;
@@ -115,7 +115,7 @@ namespace codigosAIH
 
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void txtBusca_TextChanged(object sender, EventArgs e)
         {
             List<Cid> novaLista = listaCid.Where(x => x.descricao.Contains(txtBusca.Text)).ToList();
             gridCid.DataSource = novaLista;
