@@ -46,7 +46,7 @@ namespace codigosAIH
         {
             // Lendo o txt tb_cid
             string linhaCid;
-            StreamReader srCid = new StreamReader(Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.ToString()) + "\\tb_cid.txt", Encoding.GetEncoding("iso-8859-1"));
+            StreamReader srCid = new StreamReader(Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory) + "\\tb_cid.txt", Encoding.GetEncoding("iso-8859-1"));
 
             while ((linhaCid = srCid.ReadLine()) != null)
             {
@@ -60,7 +60,7 @@ namespace codigosAIH
 
             // Lendo o txt tb_procedimento
             string linhaProcedimento;
-            StreamReader srProcedimento = new StreamReader(Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.ToString()) + "\\tb_procedimento.txt", Encoding.GetEncoding("iso-8859-1"));
+            StreamReader srProcedimento = new StreamReader(Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory) + "\\tb_procedimento.txt", Encoding.GetEncoding("iso-8859-1"));
             while ((linhaProcedimento = srProcedimento.ReadLine()) != null)
             {
                 Procedimento procedimento = new Procedimento();
@@ -73,7 +73,7 @@ namespace codigosAIH
 
             // Lendo o txt rl_procedimento_cid
             string linhaRl;
-            StreamReader srRl = new StreamReader(Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.ToString()) + "\\rl_procedimento_cid.txt", Encoding.GetEncoding("iso-8859-1"));
+            StreamReader srRl = new StreamReader(Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory) + "\\rl_procedimento_cid.txt", Encoding.GetEncoding("iso-8859-1"));
             while ((linhaRl = srRl.ReadLine()) != null)
             {
                 Relacionamento relacionamento = new Relacionamento();
